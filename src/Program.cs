@@ -44,6 +44,6 @@ namespace Block360.UI
         /// Padding keeps the columns aligned in the list; a longer value just pushes later columns
         /// right.
         /// </summary>
-        public override string ToString() { return (Enabled?"[ON] ":"[OFF] ")+Priority.ToString().PadLeft(3)+"  "+Type.ToUpperInvariant().PadRight(7)+Mode.PadRight(8)+Pattern; }
+        public override string ToString() { return (Enabled?"[ON]  ":"[OFF] ")+Priority.ToString().PadLeft(3)+"  "+Type.ToUpperInvariant().PadRight(7)+Mode.PadRight(8)+Pattern; }
     }
 }
