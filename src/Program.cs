@@ -29,8 +29,7 @@ namespace Block360.UI
             var r = new BlockRule();
             r.Enabled  = p[0].Trim() == "1";
             // A non-numeric priority becomes 0 instead of failing the parse.
-            int pri; if (!int.TryParse(p[1], out pri)) pri = 0;
-            r.Priority = pri;
+            int.TryParse(p[1], out r.Priority);
             r.Type     = p[2].Trim().ToLowerInvariant();
             r.Mode     = p[3].Trim().ToLowerInvariant();
             // Pattern is everything after the fourth pipe, rejoined, so it may itself contain '|'.
